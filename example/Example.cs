@@ -1,4 +1,4 @@
-// Plays the engine's part: builds the scene, then a frame for each typed line.
+// Plays the engine's part: builds the scene and plays its frames.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -55,7 +55,7 @@ public class GameObject
             components.Add(component);
             foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
             {
-                if (Activator.CreateInstance(field.FieldType) is Object placeholder)
+                if (field.IsDefined(typeof(SerializeField)) && Activator.CreateInstance(field.FieldType) is Object placeholder)
                 {
                     placeholder.name = field.Name;
                     field.SetValue(component, placeholder);
