@@ -11,13 +11,13 @@ public class Death : MonoBehaviour
     /// Guards against repeat head contacts so the effects, sound and reload are triggered only once
     /// per run.
     /// </summary>
-    bool hasCrushed = false;
+    bool hasCrashed = false;
 
     public void OnTriggerEnter2D(Collider2D other) 
     {
-        if (other.tag == "Head" && hasCrushed == false)
+        if (other.tag == "Head" && hasCrashed == false)
         {
-            hasCrushed = true;
+            hasCrashed = true;
             blood.Play();
             Debug.Log("YOU DIED !");
             // Stops rotation and boost input; the rider can still slide until the scene reloads.
